@@ -5,6 +5,7 @@ using agsXMPP;
 using agsXMPP.protocol.client;
 using agsXMPP.protocol.x.muc;
 using agsXMPP.Xml.Dom;
+using Message = agsXMPP.protocol.client.Message;
 
 using System.Net;
 
@@ -77,31 +78,7 @@ namespace LanviTix
 
         private String Emotit(String Org)
         {
-
-
-            // Each variant is replaced separately. ":)" does not match inside ":-)", so the order
-            // of the pairs does not matter.
-            Org = Org.Replace(":)", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-smile.png' alt='emotka' />");
-            Org = Org.Replace(":-)", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-smile.png' alt='emotka' />");
-            Org = Org.Replace(":(", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-sad.png' alt='emotka' />");
-            Org = Org.Replace(":-(", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-sad.png' alt='emotka' />");
-            Org = Org.Replace(":D", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-laugh.png' alt='emotka' />");
-            Org = Org.Replace(":-D", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-laugh.png' alt='emotka' />");
-            Org = Org.Replace("<lol>", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-laugh.png' alt='emotka' />");
-            Org = Org.Replace(":*", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-kiss.png' alt='emotka' />");
-            Org = Org.Replace(":-*", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-kiss.png' alt='emotka' />");
-            Org = Org.Replace(";(", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-crying.png' alt='emotka' />");
-            Org = Org.Replace(";-(", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-crying.png' alt='emotka' />");
-            Org = Org.Replace(":P", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-tongue.png' alt='emotka' />");
-            Org = Org.Replace(":-P", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-tongue.png' alt='emotka' />");
-            Org = Org.Replace(";)", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-blink.png' alt='emotka' />");
-            Org = Org.Replace(";-)", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-blink.png' alt='emotka' />");
-            Org = Org.Replace(":|", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-hmm.png' alt='emotka' />");
-            Org = Org.Replace(":-|", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-hmm.png' alt='emotka' />");
-            Org = Org.Replace(":/ ", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-undecided.png' alt='emotka' /> ");
-            Org = Org.Replace(":-/", "<img src='file://" + Application.StartupPath + "/Resource/Emoticons/face-undecided.png' alt='emotka' />");
-
-            return Org;
+            return new Emot().Emotize(Org);
         }
 
         #endregion
