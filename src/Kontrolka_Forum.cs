@@ -125,6 +125,7 @@ namespace LanviTix
             SQLiteData.Read();
             if (SQLiteData.GetInt64(0) > 0)
             {
+                SQLiteData.Close();
                 SQLiteCommand SQLiteCom1 = new SQLiteCommand("SELECT * FROM post_cache WHERE id = " + (int)this.Tabela.Rows[e.Row].Tag, SQL);
                 SQLiteDataReader SQLiteData1 = SQLiteCom1.ExecuteReader();
 
@@ -137,10 +138,12 @@ namespace LanviTix
                     pretty = pretty.Replace("{wiadomosc}", EmotWOW.Emotize(BBCode(Tekst(SQLiteData1.GetString(3)).Replace("\n", "<br />"))));
                     pretty = pretty.Replace("{data}", Tekst(SQLiteData1.GetString(4)));
                     SelPost = SQLiteData1.GetString(3);
+                    SQLiteData1.Close();
                     this.ForMSG.DocumentText = pretty + "<br /><br />________________<br />Your ad here? <a href='mailto:kontakt@blogforum.example'>Contact us</a> // Twoja reklama tutaj? <a href='mailto:kontakt@blogforum.example'>Skontaktuj się z nami</a>";
             }
             else
             {
+                SQLiteData.Close();
                 // Pobieranie wiadomości
                 WebClient WC = new WebClient();
                 WC.Headers.Add("X-Love-Ya", "true");
