@@ -9,11 +9,15 @@ zatrzymaj_uslugi() {
 	wait $SERWER_PID $PROSODY_PID 2>/dev/null
 }
 
+# The argument, if any, is the folder Prosody runs in (its data and log go to dane/ there);
+# prosody/ by default.
 uruchom_uslugi() {
+	local prosody=${1:-$KATALOG/prosody}
 	mono "$KATALOG/stubs/SerwerBloga/bin/Debug/net48/SerwerBloga.exe" > "$KATALOG/stubs/SerwerBloga/bin/serwer.log" 2>&1 &
 	SERWER_PID=$!
-	mkdir -p "$KATALOG/prosody/dane"
-	(cd "$KATALOG/prosody" && exec prosody -F --config "$KATALOG/prosody/prosody.cfg.lua") &
+	mkdir -p "$prosody/dane"
+	[ -f "$prosody/prosody.cfg.lua" ] || cp "$KATALOG/prosody/prosody.cfg.lua" "$prosody/"
+	(cd "$prosody" && exec prosody -F --config "$prosody/prosody.cfg.lua") &
 	PROSODY_PID=$!
 	trap zatrzymaj_uslugi EXIT
 	for i in $(seq 100); do
@@ -22,6 +26,6 @@ uruchom_uslugi() {
 		fi
 		sleep 0.1
 	done
-	echo "The blog stand-in or Prosody did not start; see stubs/SerwerBloga/bin/serwer.log and prosody/dane/prosody.log" >&2
+	echo "The blog stand-in or Prosody did not start; see stubs/SerwerBloga/bin/serwer.log and $prosody/dane/prosody.log" >&2
 	return 1
 }
