@@ -47,6 +47,7 @@ namespace LanviTix
 
         private void Kontrolka_Forum_Load(object sender, EventArgs e)
         {
+            this.Kolumny.Columns.Clear();
             this.Kolumny.Columns.Add(new XPTable.Models.ImageColumn("Status", 16));
             this.Kolumny.Columns.Add(new XPTable.Models.TextColumn(Misc.GetString("ForTitle"), 250));
             this.Kolumny.Columns.Add(new XPTable.Models.TextColumn(Misc.GetString("ForAutor"), 250));

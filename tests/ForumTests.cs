@@ -49,6 +49,8 @@ namespace LanviTix.Testy
 			{
 				string tytul = NowyTytul();
 				Kontrolka_Forum forum = Napisz(tytul, "Ala ma kota :)\n[b]gruby[/b]");
+				Assert.Equal(new[] { "Status", UI.Misc("ForTitle"), UI.Misc("ForAutor"), UI.Misc("Date"), UI.Misc("Rating") },
+					UI.Pole<ColumnModel>(forum, "Kolumny").Columns.Select(k => k.Text));
 				Assert.True(Pierwszy(forum).Font.Bold);
 
 				string post = Otworz(forum);
