@@ -15,8 +15,8 @@ using XPTable.Models;
 namespace LanviTix.Testy
 {
 	/// <summary>
-	/// Runs a test's windows on a thread of their own, with a message loop, and drives them as a
-	/// user would. The blog stand-in serves the users below from stubs/SerwerBloga/dane.
+	/// Runs the tests' windows on one UI thread, pumping its messages, and drives them as a user
+	/// would. The blog stand-in serves the users below from stubs/SerwerBloga/dane.
 	/// </summary>
 	static class UI
 	{

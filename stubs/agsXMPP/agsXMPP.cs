@@ -185,8 +185,6 @@ namespace agsXMPP.Xml.Dom
 		internal readonly XElement Xml;
 
 		internal Element(XElement xml) { Xml = xml; }
-
-		public override string ToString() { return Xml.ToString(SaveOptions.DisableFormatting); }
 	}
 }
 
