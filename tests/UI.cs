@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Resources;
 using System.Runtime.ExceptionServices;
@@ -96,9 +97,19 @@ namespace LanviTix.Testy
 			}
 		}
 
+		/// <summary>Runs the action with every web request sent to a closed port, as when the network is down.</summary>
+		public static void BezSieci(Action akcja)
+		{
+			IWebProxy proxy = WebRequest.DefaultWebProxy;
+			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+			try { akcja(); }
+			finally { WebRequest.DefaultWebProxy = proxy; }
+		}
+
 		/// <summary>Runs the action, answers the message boxes it shows until the given number
-		/// has been seen (or a while has passed), and returns their texts.</summary>
-		public static List<string> Komunikaty(Action akcja, int ile = 1, DialogResult odpowiedz = DialogResult.OK)
+		/// has been seen (or a while has passed), and returns their texts. A file dialog it opens
+		/// is given the file plik.</summary>
+		public static List<string> Komunikaty(Action akcja, int ile = 1, DialogResult odpowiedz = DialogResult.OK, string plik = null)
 		{
 			List<string> teksty = new List<string>();
 			System.Windows.Forms.Timer zegar = new System.Windows.Forms.Timer { Interval = 50 };
@@ -109,6 +120,12 @@ namespace LanviTix.Testy
 					{
 						teksty.Add((string)Pole<object>(f, "msgbox_text"));
 						f.DialogResult = odpowiedz;
+					}
+					else if (f.GetType().Name == "DialogForm" && f.Visible && f.DialogResult == DialogResult.None && plik != null)
+					{
+						CommonDialog okno = Pole<CommonDialog>(f, "owner");
+						Pole<ComboBox>(okno, "fileNameComboBox").Text = plik;
+						Pole<Button>(okno, "openSaveButton").PerformClick();
 					}
 			};
 			zegar.Start();
