@@ -78,8 +78,14 @@ namespace LanviTix
             SQLiteDataReader SQLreada = SQLread.ExecuteReader();
             while (SQLreada.Read())
                 Czytany[SQLreada.GetInt64(0).ToString()] = SQLreada.GetInt64(1).ToString();
+            SQLreada.Close();
 
             WebClient W = sender as WebClient;
+            if (e.Error != null || W.ResponseHeaders == null)
+            {
+                MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             if (W.ResponseHeaders["X-Error"] != null)
             {
                 MessageBox.Show(Misc.GetString("NotLoggedIn"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -132,6 +138,7 @@ namespace LanviTix
 
                 StreamReader Data = new StreamReader(Application.StartupPath + "/Resource/FMsg.dat");
                 string pretty = Data.ReadToEnd();
+                Data.Close();
                 SQLiteData1.Read();
                     pretty = pretty.Replace("{autor}", Tekst(SQLiteData1.GetString(1)));
                     pretty = pretty.Replace("{tytul}", Tekst(SQLiteData1.GetString(2)));
@@ -171,6 +178,11 @@ namespace LanviTix
         private void PostDownload(object sender, DownloadStringCompletedEventArgs e)
         {
             WebClient W = sender as WebClient;
+            if (e.Error != null || W.ResponseHeaders == null)
+            {
+                MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             if (W.ResponseHeaders["X-Error"] != null)
             {
                 MessageBox.Show(Misc.GetString("NotLoggedIn"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -180,6 +192,7 @@ namespace LanviTix
 
             StreamReader Data = new StreamReader(Application.StartupPath + "/Resource/FMsg.dat");
             string pretty = Data.ReadToEnd();
+            Data.Close();
 
             if (this.SQL.State != ConnectionState.Open)
                 this.SQL.Open();
@@ -238,6 +251,7 @@ namespace LanviTix
                 {
                     StreamReader SIG = new StreamReader(Application.LocalUserAppDataPath + "/fsig.dat");
                     sig = SIG.ReadToEnd();
+                    SIG.Close();
                 }
 
                 Post["tytul"] = this.Tytul.Text;

@@ -105,5 +105,19 @@ namespace LanviTix.Testy
 				Assert.DoesNotContain("='data:", post);
 			});
 		}
+
+		[Fact]
+		public void BezSieciListaIPostPokazujaBladPolaczenia()
+		{
+			UI.Uruchom(() =>
+			{
+				Kontrolka_Forum forum = Napisz(NowyTytul(), "treść");
+				UI.BezSieci(() =>
+				{
+					Assert.Equal(new[] { UI.Misc("ConnErr") }, UI.Komunikaty(() => UI.KliknijWiersz(UI.Pole<Table>(forum, "FMSG"), 0)));
+					Assert.Equal(new[] { UI.Misc("ConnErr") }, UI.Komunikaty(() => Wybierz(forum, 1)));
+				});
+			});
+		}
 	}
 }
