@@ -29,7 +29,16 @@ namespace LanviTix
             WebClient Clientus = new WebClient();
             Clientus.Headers["X-Love-Ya"] = "true";
             Clientus.Encoding = System.Text.Encoding.UTF8;
-            String wassup = Clientus.DownloadString("http://blog-service.example/lannovex.php?action=szabkat");
+            String wassup;
+            try
+            {
+                wassup = Clientus.DownloadString("http://blog-service.example/lannovex.php?action=szabkat");
+            }
+            catch (WebException)
+            {
+                MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             String[] wsk = wassup.Split(new Char[] { '\n' });
             foreach (String kw in wsk)
             {
@@ -58,7 +67,16 @@ namespace LanviTix
             Upload.Encoding = System.Text.Encoding.UTF8;
             Upload.Headers.Add("X-Love-Ya", "true");
             Upload.Headers.Add("X-Hash-ID", HashId);
-            byte[] Result = Upload.UploadValues("http://blog-service.example/lannovex.php?action=addszabkat", Postdata);
+            byte[] Result;
+            try
+            {
+                Result = Upload.UploadValues("http://blog-service.example/lannovex.php?action=addszabkat", Postdata);
+            }
+            catch (WebException)
+            {
+                MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             String Dupa = System.Text.Encoding.UTF8.GetString(Result);
             if (Dupa.Trim() != "OK")
             {
@@ -76,8 +94,22 @@ namespace LanviTix
                 WebClient Clientus = new WebClient();
                 Clientus.Encoding = System.Text.Encoding.UTF8;
                 Clientus.Headers.Add("X-Love-Ya", "true");
-                String Req = Clientus.DownloadString("http://blog-service.example/lannovex.php?action=downszab&id=" + SzabDane.Rows[e.Row].Tag.ToString());
+                String Req;
+                try
+                {
+                    Req = Clientus.DownloadString("http://blog-service.example/lannovex.php?action=downszab&id=" + SzabDane.Rows[e.Row].Tag.ToString());
+                }
+                catch (WebException)
+                {
+                    MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 String[] Szab = Req.Split(new String[] { "--- SNIP SNIP ---" },StringSplitOptions.None);
+                if (Szab.Length < 5)
+                {
+                    MessageBox.Show(Misc.GetString("ServErr") + Req, Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 NameValueCollection Postdata = new NameValueCollection();
                 Postdata["Header"] = Szab[0];
@@ -89,7 +121,20 @@ namespace LanviTix
                 Upload.Encoding = System.Text.Encoding.UTF8;
                 Upload.Headers.Add("X-Love-Ya", "true");
                 Upload.Headers.Add("X-Hash-ID", HashId);
-                Upload.UploadValues(new Uri("http://blog-service.example/lannovex.php?action=uploadszablon"), Postdata);
+                try
+                {
+                    Upload.UploadValues(new Uri("http://blog-service.example/lannovex.php?action=uploadszablon"), Postdata);
+                }
+                catch (WebException)
+                {
+                    MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                if (Upload.ResponseHeaders["X-Error"] != null)
+                {
+                    MessageBox.Show(Misc.GetString("NotLoggedIn"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 MessageBox.Show(Misc.GetString("SzabInstalled"));
             }
         }
@@ -100,7 +145,16 @@ namespace LanviTix
             WebClient Clientus = new WebClient();
             Clientus.Headers["X-Love-Ya"] = "true";
             Clientus.Encoding = System.Text.Encoding.UTF8;
-            String wassup = Clientus.DownloadString("http://blog-service.example/lannovex.php?action=szabkat&w="+Uri.EscapeDataString(sirczKey.Text));
+            String wassup;
+            try
+            {
+                wassup = Clientus.DownloadString("http://blog-service.example/lannovex.php?action=szabkat&w="+Uri.EscapeDataString(sirczKey.Text));
+            }
+            catch (WebException)
+            {
+                MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             String[] wsk = wassup.Split(new Char[] { '\n' });
             foreach (String kw in wsk)
             {

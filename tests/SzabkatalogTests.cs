@@ -50,5 +50,18 @@ namespace LanviTix.Testy
 				Assert.StartsWith(UI.Misc("ServErr"), Dodaj(katalog, ""));
 			});
 		}
+
+		[Fact]
+		public void BezSieciINieznanemuUzytkownikowiNieInstalujeSzablonu()
+		{
+			UI.Uruchom(() =>
+			{
+				UI.BezSieci(() => Assert.Equal(new[] { UI.Misc("ConnErr") }, UI.Komunikaty(() => UI.Pokaz(new Kontrolka_Szabkatalog { HashId = UI.Ala }))));
+
+				Dodaj(UI.Pokaz(new Kontrolka_Szabkatalog { HashId = UI.Ala }), "Szablon" + SzablonTests.Litery());
+				Kontrolka_Szabkatalog obcy = UI.Pokaz(new Kontrolka_Szabkatalog { HashId = UI.Obcy });
+				Assert.Equal(UI.Misc("NotLoggedIn"), UI.Komunikaty(() => UI.KliknijWiersz(UI.Pole<Table>(obcy, "Spis"), 0, true), 2, DialogResult.Yes).Last());
+			});
+		}
 	}
 }
