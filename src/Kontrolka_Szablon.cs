@@ -90,7 +90,16 @@ namespace LanviTix
 			WC.Encoding = Encoding.UTF8;
 			WC.Headers.Add("X-Love-Ya", "true");
 			WC.Headers.Add("X-Hash-ID", HashId);
-			string tresc = WC.DownloadString("http://blog-service.example/lannovex.php?action=getcustom");
+			string tresc;
+			try
+			{
+				tresc = WC.DownloadString("http://blog-service.example/lannovex.php?action=getcustom");
+			}
+			catch (WebException)
+			{
+				MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 
 			string[] tabela = tresc.Split('\n');
 			foreach(string it in tabela)
@@ -121,7 +130,10 @@ namespace LanviTix
 		private void WC_UploadValuesCompleted(object sender, UploadValuesCompletedEventArgs e)
 		{
 			if (e.Error != null)
+			{
 				MessageBox.Show(e.Error.Message);
+				return;
+			}
 			WebClient wc = sender as WebClient;
 			if (wc.ResponseHeaders == null)
 			{	
@@ -165,7 +177,16 @@ namespace LanviTix
 				WC.Headers.Add("X-Love-Ya", "true");
 				WC.Headers.Add("X-Hash-ID", HashId);
 				
-				string data = WC.DownloadString(new Uri("http://blog-service.example/lannovex.php?action=packszablon"));
+				string data;
+				try
+				{
+					data = WC.DownloadString(new Uri("http://blog-service.example/lannovex.php?action=packszablon"));
+				}
+				catch (WebException)
+				{
+					MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
 				StreamWriter sw = new StreamWriter(sfd.FileName);
 				sw.Write(data);
 				sw.Flush();
@@ -183,8 +204,14 @@ namespace LanviTix
 			{
 				StreamReader sr = new StreamReader(od.FileName);
 				string data = sr.ReadToEnd();
+				sr.Close();
 
 				string[] sekcje = data.Split(new string[]{"--- SNIP SNIP ---"}, StringSplitOptions.None);
+				if (sekcje.Length < 5)
+				{
+					MessageBox.Show(Misc.GetString("CustError"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
 				
 				NameValueCollection postData = new NameValueCollection();
 				postData["Header"] = sekcje[0];
@@ -207,7 +234,10 @@ namespace LanviTix
 		private void SzablonUploaded(object sender, UploadValuesCompletedEventArgs e)
 		{
 			if (e.Error != null)
+			{
 				MessageBox.Show(e.Error.Message);
+				return;
+			}
 			WebClient wc = sender as WebClient;
 			if (wc.ResponseHeaders == null)
 			{	
@@ -255,7 +285,16 @@ namespace LanviTix
 				MessageBox.Show(Misc.GetString("CustOnlyAlpha"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
-			string tresc = WC.DownloadString("http://blog-service.example/lannovex.php?action=custompage&n=" + boxTag.Text);
+			string tresc;
+			try
+			{
+				tresc = WC.DownloadString("http://blog-service.example/lannovex.php?action=custompage&n=" + boxTag.Text);
+			}
+			catch (WebException)
+			{
+				MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 
 			if(tresc == "OK")
 			{

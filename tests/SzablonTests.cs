@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Fireball.Windows.Forms;
@@ -75,6 +76,20 @@ namespace LanviTix.Testy
 
 				TreeView sekcje = UI.Pole<TreeView>(UI.Pokaz(new Kontrolka_Szablon { HashId = UI.Ala }), "SzablonSekcja");
 				Assert.Contains(strona, sekcje.Nodes["Custom"].Nodes.Cast<TreeNode>().Select(w => w.Text));
+			});
+		}
+
+		[Fact]
+		public void BezSieciIZPlikiemBezPieciuSekcjiPokazujeBlad()
+		{
+			UI.Uruchom(() =>
+			{
+				UI.BezSieci(() => Assert.Equal(new[] { UI.Misc("ConnErr") }, UI.Komunikaty(() => UI.Pokaz(new Kontrolka_Szablon { HashId = UI.Ala }))));
+
+				string plik = Path.Combine(Path.GetTempPath(), Litery() + ".nootpl");
+				File.WriteAllText(plik, "<h1>Tylko nagłówek</h1>");
+				Kontrolka_Szablon szablon = UI.Pokaz(new Kontrolka_Szablon { HashId = UI.Ala });
+				Assert.Equal(new[] { UI.Misc("CustError") }, UI.Komunikaty(() => UI.Pole<ToolStripButton>(szablon, "ImportHTML").PerformClick(), plik: plik));
 			});
 		}
 	}
