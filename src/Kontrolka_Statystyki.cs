@@ -48,9 +48,18 @@ namespace LanviTix
             // HashId must be set before Load fires, because every request sends it.
             cln.Headers.Add("X-Hash-ID", HashId);
 
-            // The download runs synchronously on the UI thread, and a network error escapes from
-            // Load.
-            string Odp = cln.DownloadString("http://stats.example/lannovex.php?action=getstats&w=odwiedziny");
+            // The download runs synchronously on the UI thread. A network error shows ConnErr and
+            // leaves the chart empty.
+            string Odp;
+            try
+            {
+                Odp = cln.DownloadString("http://stats.example/lannovex.php?action=getstats&w=odwiedziny");
+            }
+            catch (System.Net.WebException)
+            {
+                MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             
             
             string[] Data = Odp.Split('\n');
@@ -79,7 +88,7 @@ namespace LanviTix
         private void pictureBox1_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process so = new System.Diagnostics.Process();
-            so.StartInfo.FileName = "http://www.spreadfirefox.com/?q=affiliates&amp;id=AFFILIATE_ID&amp;t=213";
+            so.StartInfo.FileName = "http://www.spreadfirefox.com/?q=affiliates&id=AFFILIATE_ID&t=213";
             // With the default shell execute, a URL opens in the default browser.
             so.Start();
 
@@ -115,7 +124,16 @@ namespace LanviTix
                 cln.Headers.Add("X-Love-Ya", "true");
                 cln.Headers.Add("X-Hash-ID", HashId);
 
-                string Odp = cln.DownloadString("http://stats.example/lannovex.php?action=getstats&w=odwiedziny");
+                string Odp;
+                try
+                {
+                    Odp = cln.DownloadString("http://stats.example/lannovex.php?action=getstats&w=odwiedziny");
+                }
+                catch (System.Net.WebException)
+                {
+                    MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
 
                 string[] Data = Odp.Split('\n');
@@ -145,7 +163,16 @@ namespace LanviTix
                 cln.Headers.Add("X-Love-Ya", "true");
                 cln.Headers.Add("X-Hash-ID", HashId);
 
-                string Odp = cln.DownloadString("http://stats.example/lannovex.php?action=getstats&w=pszczoly");
+                string Odp;
+                try
+                {
+                    Odp = cln.DownloadString("http://stats.example/lannovex.php?action=getstats&w=pszczoly");
+                }
+                catch (System.Net.WebException)
+                {
+                    MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
 
                 string[] Data = Odp.Split('\n');
@@ -178,7 +205,16 @@ namespace LanviTix
                 cln.Headers.Add("X-Love-Ya", "true");
                 cln.Headers.Add("X-Hash-ID", HashId);
 
-                string Odp = cln.DownloadString("http://stats.example/lannovex.php?action=getstats&w=www");
+                string Odp;
+                try
+                {
+                    Odp = cln.DownloadString("http://stats.example/lannovex.php?action=getstats&w=www");
+                }
+                catch (System.Net.WebException)
+                {
+                    MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
 
                 string[] Data = Odp.Split('\n');

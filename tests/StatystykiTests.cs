@@ -29,5 +29,18 @@ namespace LanviTix.Testy
 				Assert.Equal(3, wykres.GraphPane.CurveList.Single().Points.Count);
 			});
 		}
+
+		[Fact]
+		public void BezSieciPokazujeBladPolaczenia()
+		{
+			UI.Uruchom(() => UI.BezSieci(() =>
+			{
+				Kontrolka_Statystyki statystyki = null;
+				// Load and the first node's selection each fetch the visits.
+				Assert.Equal(new[] { UI.Misc("ConnErr"), UI.Misc("ConnErr") }, UI.Komunikaty(() => statystyki = UI.Pokaz(new Kontrolka_Statystyki { HashId = UI.Ala }), 2));
+				TreeView rodzaje = UI.Pole<TreeView>(statystyki, "Statyp");
+				Assert.Equal(new[] { UI.Misc("ConnErr") }, UI.Komunikaty(() => rodzaje.SelectedNode = rodzaje.Nodes.Find("OSes", true).Single()));
+			}));
+		}
 	}
 }
