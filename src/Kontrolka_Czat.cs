@@ -114,7 +114,15 @@ namespace LanviTix
             Req.Headers.Add("X-Hash-ID", this.HashId);
 
             // Request
-            this.Wysw = Req.DownloadString("http://studio.example/blog.php?action=mywyswietlana");
+            try
+            {
+                this.Wysw = Req.DownloadString("http://studio.example/blog.php?action=mywyswietlana");
+            }
+            catch (WebException)
+            {
+                MessageBox.Show(Misc.GetString("ChatErrConn"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             // Podczanie 
             Jabber.RegisterAccount = true;
@@ -125,7 +133,10 @@ namespace LanviTix
             // Czyścimy okno
             Czat.Document.Body.InnerHtml = "";
 
-            // Callbacki
+            // Callbacki, once only even when Polacz is clicked again
+            Jabber.OnRegisterError -= new OnXmppErrorHandler(Jabber_OnRegisterError);
+            Jabber.OnLogin -= new ObjectHandler(Jabber_OnLogin);
+            Jabber.OnMessage -= new XmppClientConnection.MessageHandler(Jabber_OnMessage);
             Jabber.OnRegisterError += new OnXmppErrorHandler(Jabber_OnRegisterError);
             Jabber.OnLogin += new ObjectHandler(Jabber_OnLogin);
             Jabber.OnMessage += new XmppClientConnection.MessageHandler(Jabber_OnMessage);
@@ -161,6 +172,7 @@ namespace LanviTix
                 // Gotowa wiadomość
                 StreamReader Pliczek = new StreamReader(Application.StartupPath + "/Resource/JMsg.dat");
                 String Wiadomosc = Pliczek.ReadToEnd();
+                Pliczek.Close();
 
                 Wiadomosc = Wiadomosc.Replace("{data}", DateTime.Now.ToLongTimeString());
                 // The sender is the room nickname from the JID resource. A missing resource shows
@@ -263,7 +275,7 @@ namespace LanviTix
         {
             // This runs on every Dol tick at the default Timer interval, so the view keeps
             // returning to the bottom.
-            Czat.Document.Body.ScrollTop = 10000;
+            Czat.Document.Body.ScrollTop = Czat.Document.Body.ScrollRectangle.Height;
         }
 
 

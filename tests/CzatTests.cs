@@ -74,5 +74,15 @@ namespace LanviTix.Testy
 				Rozlacz(pierwszy, drugi);
 			});
 		}
+
+		[Fact]
+		public void BezSieciPolaczPokazujeBlad()
+		{
+			UI.Uruchom(() =>
+			{
+				Kontrolka_Czat czat = UI.Pokaz(new Kontrolka_Czat { HashId = UI.Ala, Haslo = "tajne" });
+				UI.BezSieci(() => Assert.Equal(new[] { UI.Misc("ChatErrConn") }, UI.Komunikaty(() => UI.Pole<ToolStripButton>(czat, "Polacz").PerformClick())));
+			});
+		}
 	}
 }

@@ -4,8 +4,9 @@
 // text and draws nothing. Navigation handles about: and file: addresses (a reload keeps the page)
 // and raises LoadStarted, LoadCommited and LoadFinished at once; the document can be written, its
 // body's inner HTML read and set, and its whole text read and replaced through the document
-// element's OuterHTML (this is WebBrowser.DocumentText). Whatever else the engine interface offers
-// throws NotSupportedException.
+// element's OuterHTML (this is WebBrowser.DocumentText). The scroll position is kept, and the page
+// has no size, as nothing is laid out. Whatever else the engine interface offers throws
+// NotSupportedException.
 using System;
 using System.IO;
 using Exception = System.Exception;
@@ -272,9 +273,10 @@ namespace Mono.WebKit
 		public int OffsetTop { get { throw Brak; } }
 		public int OffsetWidth { get { throw Brak; } }
 		public string OuterText { get { throw Brak; } set { throw Brak; } }
-		public int ScrollHeight { get { throw Brak; } }
-		public int ScrollLeft { get { throw Brak; } set { throw Brak; } }
-		public int ScrollWidth { get { throw Brak; } }
+		// Nothing is laid out, so the page has no size and no horizontal scroll.
+		public int ScrollHeight { get { return 0; } }
+		public int ScrollLeft { get { return 0; } set { throw Brak; } }
+		public int ScrollWidth { get { return 0; } }
 		public string Style { get { throw Brak; } set { throw Brak; } }
 		public int TabIndex { get { throw Brak; } set { throw Brak; } }
 		public string TagName { get { throw Brak; } }
