@@ -68,7 +68,15 @@ namespace LanviTix
             Client.Headers.Add("X-Love-Ya", "true");
             Client.Headers.Add("X-Hash-ID", HashId);
             Client.Encoding = System.Text.Encoding.UTF8;
-            Byte[] data = Client.UploadValues("http://blog-service.example/lannovex.php?action=katalog", Args);
+            try
+            {
+                Byte[] data = Client.UploadValues("http://blog-service.example/lannovex.php?action=katalog", Args);
+            }
+            catch (WebException)
+            {
+                MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             if ((Client.ResponseHeaders["X-Error"] != null))
                 MessageBox.Show(Misc.GetString("NotLoggedIn"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
         }
@@ -86,7 +94,15 @@ namespace LanviTix
             Client.Headers.Add("X-Love-Ya", "true");
             Client.Headers.Add("X-Hash-ID", HashId);
             Client.Encoding = System.Text.Encoding.UTF8;
-            Byte[] data = Client.UploadValues("http://blog-service.example/lannovex.php?action=opcje", Args);
+            try
+            {
+                Byte[] data = Client.UploadValues("http://blog-service.example/lannovex.php?action=opcje", Args);
+            }
+            catch (WebException)
+            {
+                MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             if ((Client.ResponseHeaders["X-Error"] != null))
                 MessageBox.Show(Misc.GetString("NotLoggedIn"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
             else MessageBox.Show(Misc.GetString("Saved"));

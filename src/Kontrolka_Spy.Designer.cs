@@ -159,11 +159,23 @@ namespace LanviTix
 				favorki[i] = "'" + dr.GetString(0) + "'";
 				i++;
 			}
+			dr.Close();
+			dr_illness.Close();
+			db.Close();
 
 			string joined = string.Join(",", favorki);
 
 			// Pobieramy spy>>
-			string downloaded = w.DownloadString("http://service.example/lannovex.php?action=getspy&u=" + joined);
+			string downloaded;
+			try
+			{
+				downloaded = w.DownloadString("http://service.example/lannovex.php?action=getspy&u=" + joined);
+			}
+			catch (WebException)
+			{
+				MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 
 			// Dzielimy na linjki
 			string[] token = downloaded.Split('\n');

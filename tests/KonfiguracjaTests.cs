@@ -49,5 +49,19 @@ namespace LanviTix.Testy
 				Assert.Equal("P", ForumTests.Pierwszy(forum).Cells[0].Text);
 			});
 		}
+
+		[Fact]
+		public void BezSieciProfilIOpcjePokazujaBladPolaczenia()
+		{
+			UI.Uruchom(() =>
+			{
+				Kontrolka_Konfiguracja konfiguracja = UI.Pokaz(new Kontrolka_Konfiguracja { HashId = UI.Ala });
+				UI.BezSieci(() =>
+				{
+					Assert.Equal(new[] { UI.Misc("ConnErr") }, UI.Komunikaty(() => UI.Klik(UI.Pole<Button>(konfiguracja, "butZapisz"))));
+					Assert.Equal(new[] { UI.Misc("ConnErr") }, UI.Komunikaty(() => UI.Klik(UI.Pole<PictureBox>(konfiguracja, "picZapisz"))));
+				});
+			});
+		}
 	}
 }

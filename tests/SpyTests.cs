@@ -12,9 +12,6 @@ namespace LanviTix.Testy
 		/// <summary>The favourite blogs, which the program only reads.</summary>
 		static void Ulubione(params string[] nicki)
 		{
-			// A spy shown before keeps its reader open until it is collected.
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
 			using (SQLiteConnection db = new SQLiteConnection("Data Source=" + Application.LocalUserAppDataPath + "/favorki.db"))
 			{
 				db.Open();
@@ -51,6 +48,16 @@ namespace LanviTix.Testy
 				Ulubione();
 
 				Assert.Equal(new[] { UI.Misc("SpyNoBlogs") }, UI.Komunikaty(() => UI.Pokaz(new Kontrolka_Spy())));
+			});
+		}
+
+		[Fact]
+		public void BezSieciPokazujeBladPolaczenia()
+		{
+			UI.Uruchom(() =>
+			{
+				Ulubione("ala");
+				UI.BezSieci(() => Assert.Equal(new[] { UI.Misc("ConnErr") }, UI.Komunikaty(() => UI.Pokaz(new Kontrolka_Spy()))));
 			});
 		}
 	}
