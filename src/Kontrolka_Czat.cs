@@ -57,7 +57,6 @@ namespace LanviTix
 
         private void Kontrolka_Czat_Load(object sender, EventArgs e)
         {
-            WebBrowserReadyState aa = Czat.ReadyState;
         }
 
         #endregion

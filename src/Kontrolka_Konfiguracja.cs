@@ -70,14 +70,14 @@ namespace LanviTix
             Client.Encoding = System.Text.Encoding.UTF8;
             try
             {
-                Byte[] data = Client.UploadValues("http://blog-service.example/lannovex.php?action=katalog", Args);
+                Client.UploadValues("http://blog-service.example/lannovex.php?action=katalog", Args);
             }
             catch (WebException)
             {
                 MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if ((Client.ResponseHeaders["X-Error"] != null))
+            if (Client.ResponseHeaders["X-Error"] != null)
                 MessageBox.Show(Misc.GetString("NotLoggedIn"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
         }
 
@@ -96,14 +96,14 @@ namespace LanviTix
             Client.Encoding = System.Text.Encoding.UTF8;
             try
             {
-                Byte[] data = Client.UploadValues("http://blog-service.example/lannovex.php?action=opcje", Args);
+                Client.UploadValues("http://blog-service.example/lannovex.php?action=opcje", Args);
             }
             catch (WebException)
             {
                 MessageBox.Show(Misc.GetString("ConnErr"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if ((Client.ResponseHeaders["X-Error"] != null))
+            if (Client.ResponseHeaders["X-Error"] != null)
                 MessageBox.Show(Misc.GetString("NotLoggedIn"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
             else MessageBox.Show(Misc.GetString("Saved"));
         }

@@ -79,7 +79,7 @@ namespace LanviTix
 				MessageBox.Show(Misc.GetString("NotLoggedIn"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
-			HTMLEdytor.Document.Text = (Encoding.UTF8.GetString(e.Result));
+			HTMLEdytor.Document.Text = Encoding.UTF8.GetString(e.Result);
 		}
 
 		private void Kontrolka_Szablon_Load(object sender, EventArgs e)
