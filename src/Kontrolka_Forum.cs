@@ -92,9 +92,8 @@ namespace LanviTix
                 return;
             }
             InfoDown.Visible = false;
-            string tndsa = e.Result;
-            string[] TndS = tndsa.Split('\n');
-            foreach (var item in TndS)
+            string[] Linie = e.Result.Split('\n');
+            foreach (var item in Linie)
             {
                 if (item != "")
                 {
@@ -188,7 +187,7 @@ namespace LanviTix
                 MessageBox.Show(Misc.GetString("NotLoggedIn"), Misc.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            string[] TndSa = e.Result.Split(new string[] {"<SEP>"}, StringSplitOptions.None);
+            string[] Pola = e.Result.Split(new string[] {"<SEP>"}, StringSplitOptions.None);
 
             StreamReader Data = new StreamReader(Application.StartupPath + "/Resource/FMsg.dat");
             string pretty = Data.ReadToEnd();
@@ -200,19 +199,19 @@ namespace LanviTix
             SQLCreate.ExecuteNonQuery();
 
             SQLiteCommand SQLiteCom = new SQLiteCommand("INSERT INTO post_cache VALUES(@id, @autor, @tytul, @wiadomosc, @czas)", SQL);
-            SQLiteCom.Parameters.AddWithValue("@id", TndSa[5]);
-            SQLiteCom.Parameters.AddWithValue("@autor", EscapeFakynSQL(TndSa[0]) + " &lt;" + EscapeFakynSQL(TndSa[2]) + "&gt;");
-            SQLiteCom.Parameters.AddWithValue("@tytul", EscapeFakynSQL(TndSa[3]));
-            SQLiteCom.Parameters.AddWithValue("@wiadomosc", EscapeFakynSQL(TndSa[1]));
-            SQLiteCom.Parameters.AddWithValue("@czas", EscapeFakynSQL(TndSa[4]));
+            SQLiteCom.Parameters.AddWithValue("@id", Pola[5]);
+            SQLiteCom.Parameters.AddWithValue("@autor", EscapeFakynSQL(Pola[0]) + " &lt;" + EscapeFakynSQL(Pola[2]) + "&gt;");
+            SQLiteCom.Parameters.AddWithValue("@tytul", EscapeFakynSQL(Pola[3]));
+            SQLiteCom.Parameters.AddWithValue("@wiadomosc", EscapeFakynSQL(Pola[1]));
+            SQLiteCom.Parameters.AddWithValue("@czas", EscapeFakynSQL(Pola[4]));
             SQLiteCom.ExecuteNonQuery();
 
-            pretty = pretty.Replace("{autor}",Tekst(TndSa[0]) + " &lt;" + Tekst(TndSa[2]) + "&gt;");
-            pretty = pretty.Replace("{tytul}", Tekst(TndSa[3]));
+            pretty = pretty.Replace("{autor}",Tekst(Pola[0]) + " &lt;" + Tekst(Pola[2]) + "&gt;");
+            pretty = pretty.Replace("{tytul}", Tekst(Pola[3]));
             Emot EmotWOW = new Emot();
-            pretty = pretty.Replace("{wiadomosc}", EmotWOW.Emotize(BBCode(Tekst(TndSa[1]).Replace("\n", "<br />"))));
-            pretty = pretty.Replace("{data}", Tekst(TndSa[4]));
-            SelPost = TndSa[1];
+            pretty = pretty.Replace("{wiadomosc}", EmotWOW.Emotize(BBCode(Tekst(Pola[1]).Replace("\n", "<br />"))));
+            pretty = pretty.Replace("{data}", Tekst(Pola[4]));
+            SelPost = Pola[1];
             this.ForMSG.DocumentText = pretty + "<br /><br />________________<br />Your ad here? <a href='mailto:kontakt@blogforum.example'>Contact us</a> // Twoja reklama tutaj? <a href='mailto:kontakt@blogforum.example'>Skontaktuj się z nami</a>";
         }
 
@@ -228,7 +227,6 @@ namespace LanviTix
             this.Tytul.Text = "Odp: " + Selected[0].Cells[1].Text;
             SelPost = SelPost.Replace("&lt;", "<");
             SelPost = SelPost.Replace("&gt;", ">");
-            Font S = new Font("Verdana", 8, FontStyle.Bold);
             this.Tresc.Text = String.Format(Misc.GetString("ForQuote"), Selected[0].Cells[3].Text, Selected[0].Cells[2].Text) + Environment.NewLine + WordWrap.WordWrap.Wrap(SelPost, 50, "> ");
             this.WriteMSG.BringToFront();
             this.WriteMSG.Visible = true;

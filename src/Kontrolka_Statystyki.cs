@@ -65,15 +65,15 @@ namespace LanviTix
             string[] Data = Odp.Split('\n');
             foreach (string line in Data)
             {
-                string[] Data2 = line.Split(';');
+                string[] Pola = line.Split(';');
                 // Lines that do not split into exactly two fields are skipped, including the empty
                 // piece after a trailing newline.
-                if (Data2.Length == 2)
+                if (Pola.Length == 2)
                 {
                     // Characters 6 and 7 of the first field become the X value, so a line
                     // "00000015;42" plots the point (15, 42). A first field shorter than 8
                     // characters, or a non-numeric field, throws.
-                    lista1.Add(Convert.ToInt64(Data2[0].Substring(6, 2)), Convert.ToInt64(Data2[1]));
+                    lista1.Add(Convert.ToInt64(Pola[0].Substring(6, 2)), Convert.ToInt64(Pola[1]));
 
                 }
             }
@@ -139,10 +139,10 @@ namespace LanviTix
                 string[] Data = Odp.Split('\n');
                 foreach (string line in Data)
                 {
-                    string[] Data2 = line.Split(';');
-                    if (Data2.Length == 2)
+                    string[] Pola = line.Split(';');
+                    if (Pola.Length == 2)
                     {
-                        lista1.Add(Convert.ToInt64(Data2[0].Substring(6, 2)), Convert.ToInt64(Data2[1]));
+                        lista1.Add(Convert.ToInt64(Pola[0].Substring(6, 2)), Convert.ToInt64(Pola[1]));
                     }
                 }
 
@@ -179,10 +179,10 @@ namespace LanviTix
                 int Counter = 1;
                 foreach (string line in Data)
                 {
-                    string[] Data2 = line.Split(';');
-                    if (Data2.Length == 2)
+                    string[] Pola = line.Split(';');
+                    if (Pola.Length == 2)
                     {						
-							Wykres.GraphPane.AddPieSlice(Convert.ToInt32(Data2[1]), RndCol(Counter), 0.1, Data2[0]);
+							Wykres.GraphPane.AddPieSlice(Convert.ToInt32(Pola[1]), RndCol(Counter), 0.1, Pola[0]);
 
                     }
                     // Counter advances on every line, skipped ones included, so a slice's colour
@@ -221,10 +221,10 @@ namespace LanviTix
                 int Counter = 1;
                 foreach (string line in Data)
                 {
-                    string[] Data2 = line.Split(';');
-                    if (Data2.Length == 2)
+                    string[] Pola = line.Split(';');
+                    if (Pola.Length == 2)
                     {
-                        Wykres.GraphPane.AddPieSlice(Convert.ToInt32(Data2[1]), RndCol(Counter), 0.1, Data2[0]);
+                        Wykres.GraphPane.AddPieSlice(Convert.ToInt32(Pola[1]), RndCol(Counter), 0.1, Pola[0]);
 
                     }
                     Counter++;
